@@ -295,7 +295,7 @@ namespace SW_Version_Programmer
 
                     if (Properties.Settings.Default.programmer_debug_enable)
                     {
-                        m_debug_window.Debug_window_write_line("User Display: " + str);
+                        m_debug_window.Debug_window_write_line("User Display: " + str, false);
                     }
                 }
             }

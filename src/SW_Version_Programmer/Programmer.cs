@@ -1542,7 +1542,9 @@ namespace SW_Version_Programmer
         public enum CPU_type : byte
         {
             CPU_TYPE_1 = 0,
-            CPU_TYPE_2 = 1
+            CPU_TYPE_2 = 1,
+            // The last valid CPU type.
+            MEMORY_K = CPU_TYPE_2
         }
 
         /// <summary>
