@@ -43,7 +43,9 @@ namespace SW_Version_Programmer
                 // still persisted.
                 SW_Version_Programmer.Properties.Settings.Default.Save();
                 // The form is hidden rather than closed, so the instance and its assigned
-                // references stay usable when it is shown again.
+                // references stay usable when it is shown again. Setting the dialog result ends
+                // ShowDialog; under Mono hiding alone leaves the main window disabled.
+                this.DialogResult = DialogResult.OK;
                 this.Hide();
             }
         #endregion close
@@ -109,11 +111,11 @@ namespace SW_Version_Programmer
                     m_debug_window.Debug_window_write_line("User Action: Programmer Command - Unlock Robot CPU" + Environment.NewLine, true);
                 }
 
-                // Unlock, erase and program do not call Programmer_command_execute. They only set
-                // the state fields, and they turn state debug on whatever the
+                // Unlock, erase and program do not call Programmer_command_execute. They start
+                // that one state of the state machine, and they turn state debug on whatever the
                 // programmer_debug_enable setting is.
                 m_programmer.m_programmer_state_debug_enable = true;
-                m_programmer.m_programmer_state = Programmer.Programmer_state_type.PROGRAMMER_STATE_ROBOT_CPU_UNLOCK;
+                m_programmer.Programmer_development_step_start(Programmer.Programmer_state_type.PROGRAMMER_STATE_ROBOT_CPU_UNLOCK);
             }
         #endregion unlock
         //
@@ -158,9 +160,9 @@ namespace SW_Version_Programmer
                     m_debug_window.Debug_window_write_line("User Action: Programmer Command - Erase Memory" + Environment.NewLine, true);
                 }
 
-                // State fields only, as with unlock; state debug is always forced on.
+                // Started as with unlock; state debug is always forced on.
                 m_programmer.m_programmer_state_debug_enable = true;
-                m_programmer.m_programmer_state = Programmer.Programmer_state_type.PROGRAMMER_STATE_ROBOT_MEMORY_ERASE;
+                m_programmer.Programmer_development_step_start(Programmer.Programmer_state_type.PROGRAMMER_STATE_ROBOT_MEMORY_ERASE);
             }
         #endregion memory_erase
         //
@@ -175,9 +177,9 @@ namespace SW_Version_Programmer
                     m_debug_window.Debug_window_write_line("User Action: Programmer Command - Program Memory" + Environment.NewLine, true);
                 }
 
-                // State fields only, as with unlock; state debug is always forced on.
+                // Started as with unlock; state debug is always forced on.
                 m_programmer.m_programmer_state_debug_enable = true;
-                m_programmer.m_programmer_state = Programmer.Programmer_state_type.PROGRAMMER_STATE_ROBOT_MEMORY_PROGRAM;
+                m_programmer.Programmer_development_step_start(Programmer.Programmer_state_type.PROGRAMMER_STATE_ROBOT_MEMORY_PROGRAM);
             }
         #endregion memory_program
         //

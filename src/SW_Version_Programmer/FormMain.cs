@@ -42,6 +42,7 @@ namespace SW_Version_Programmer
         private Programmer m_programmer;
         private SoftwareVersionFileConverter.SoftwareVersionFileConverter m_software_version_file_converter;
         private List<String> m_software_version_file_name;
+        private bool m_software_version_file_name_rebinding = false;
         private String[] m_args; //console mode arguments
         private String burn_total_time;
         private DateTime burn_end_time;
@@ -510,9 +511,12 @@ namespace SW_Version_Programmer
                 m_software_version_file_name.RemoveRange(5, (m_software_version_file_name.Count - 5));
 
             // The same list instance is rebound, so DataSource is cleared first; otherwise the
-            // combo box does not show the new order.
+            // combo box does not show the new order. Mono raises SelectedIndexChanged while it is
+            // rebound, and that handler must not call back here.
+            m_software_version_file_name_rebinding = true;
             combo_box_software_version_file_name.DataSource = null;
             combo_box_software_version_file_name.DataSource = m_software_version_file_name;
+            m_software_version_file_name_rebinding = false;
 
             Properties.Settings.Default.software_version_file_name_1 = m_software_version_file_name[0];
             Properties.Settings.Default.software_version_file_name_2 = m_software_version_file_name[1];
@@ -573,6 +577,9 @@ namespace SW_Version_Programmer
 
         private void combo_box_software_version_file_name_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (m_software_version_file_name_rebinding)
+                return;
+
             String file_name_temp = combo_box_software_version_file_name.Text;
 
             // An empty combo text is not put into the history.

@@ -98,7 +98,7 @@ namespace SW_Version_Programmer
                             this.m_form_main.User_information_clear();
                             this.Programmer_state_sequence_next();
                         }
-                        else if (this.m_software_version.m_data != null)
+                        else if ((this.m_software_version.m_data != null) && !this.m_programmer_state_debug_enable)
                         {
                             this.m_software_version.Software_version_init();
                             GC.Collect();
@@ -266,6 +266,7 @@ namespace SW_Version_Programmer
                     // for success, 3 for failure) and return to INIT for the next run.
                     case Programmer_state_type.PROGRAMMER_STATE_SUCCESS:
                     case Programmer_state_type.PROGRAMMER_STATE_FAIL:
+                        this.m_programmer_state_debug_enable = false;
                         this.m_communication.Com_port_disconnect();
                         this.m_form_main.m_result = 3;
                         if (this.m_programmer_state.Equals(Programmer_state_type.PROGRAMMER_STATE_SUCCESS))
@@ -705,13 +706,32 @@ namespace SW_Version_Programmer
             this.m_programmer_state_sequence_index = (short)(this.m_programmer_state_sequence_index + 1);
             this.m_programmer_state = this.m_programmer_state_sequence[this.m_programmer_state_sequence_index];
             // When the debug flag is set, the first sequence step after it is redirected straight
-            // to SUCCESS and the flag is cleared. The START state clears the flag, so it only
-            // takes effect on the SW_VERSION_FILE_INIT to START step.
+            // to SUCCESS and the flag is cleared, so a development step ends after that one step.
+            // In a run the START state clears the flag.
             if (this.m_programmer_state_debug_enable)
             {
                 this.m_programmer_state_debug_enable = false;
                 this.m_programmer_state = Programmer_state_type.PROGRAMMER_STATE_SUCCESS;
             }
+        }
+
+        /// <summary>
+        /// Starts one development step (unlock, erase or program) from an idle programmer, with
+        /// what SW_VERSION_FILE_INIT and START set up in a run: the chosen image and the memory
+        /// layout of the chosen CPU type. The sequence index is put on the step, so the step's
+        /// Programmer_state_sequence_next ends it. Without an image it fails, as a run does.
+        /// </summary>
+        public void Programmer_development_step_start(Programmer_state_type programmer_state)
+        {
+            string str = this.m_form_main.Software_version_analyze(Properties.Settings.Default.software_version_file_name_1);
+            if ((object)str != null)
+            {
+                this.m_software_version.Software_version_analyze(str);
+            }
+            this.m_cpu_memory_program_page_number = 0;
+            this.CPU_memory_information(ref this.m_cpu_memory_information);
+            this.m_programmer_state_sequence_index = (short)Array.IndexOf(this.m_programmer_state_sequence, programmer_state);
+            this.m_programmer_state = ((object)str != null) ? programmer_state : Programmer_state_type.PROGRAMMER_STATE_FAIL;
         }
 
         /// <summary>

@@ -42,7 +42,7 @@ namespace SW_Version_Programmer
             string st = File.ReadAllText(file_name);
 
             // Remove spaces & split data to separate bytes:
-            string[] data_st = st.Split(new string[] { ",", "\r\n", "\t", " ", "=", "{", "}", ";", "0x" }, StringSplitOptions.RemoveEmptyEntries);
+            string[] data_st = st.Split(new string[] { ",", "\r\n", "\n", "\t", " ", "=", "{", "}", ";", "0x" }, StringSplitOptions.RemoveEmptyEntries);
 
 
             List<byte> data_list = new List<byte>(); ;
