@@ -27,19 +27,19 @@ namespace SW_Version_Programmer
         public FormDebugWindow()
         {
             InitializeComponent();
+            // Set here rather than at Load, so lines written before the window is first shown
+            // reach the log folder too. application_direcory must end with a path separator,
+            // because the subfolder is joined by plain concatenation.
+            m_debug_window_file_folder_path = FormMain.application_direcory + @"Debug Window\Log Filess\";
+            // Does nothing if the folder already exists.
+            Directory.CreateDirectory(m_debug_window_file_folder_path);
         }
 
         private void FormDebugWindow_Load(object sender, EventArgs e)
         {
-            // application_direcory must end with a path separator, because the subfolder is joined
-            // by plain concatenation.
-            m_debug_window_file_folder_path = FormMain.application_direcory + @"Debug Window\Log Filess\";
             // Start acts as a toggle; Stop and Debug_Activate set its checked state so it matches
             // m_debug_window_active.
             ToolStripButtonStart.CheckOnClick = true;
-
-            // Does nothing if the folder already exists.
-            Directory.CreateDirectory(m_debug_window_file_folder_path);
         }
 
         public void Debug_window_write_line(string str, bool new_line)
