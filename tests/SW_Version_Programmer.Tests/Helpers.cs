@@ -87,16 +87,21 @@ namespace SW_Version_Programmer.Tests
             return form_main;
         }
 
+        public static void Wait_until(Func<bool> condition)
+        {
+            Stopwatch stop_watch = Stopwatch.StartNew();
+            while (!condition())
+            {
+                Assert.True(stop_watch.Elapsed.TotalSeconds < 30, "the programmer did not get there");
+                Thread.Sleep(20);
+            }
+        }
+
         /// <summary>Waits, as FormMain's timer does before it closes, for INIT with a result.</summary>
         public static void Wait_for_result(FormMain form_main)
         {
             Programmer programmer = Field<Programmer>(form_main, "m_programmer");
-            Stopwatch stop_watch = Stopwatch.StartNew();
-            while (programmer.m_programmer_state != Programmer.Programmer_state_type.PROGRAMMER_STATE_INIT || form_main.m_result == (int)Result.in_progress)
-            {
-                Assert.True(stop_watch.Elapsed.TotalSeconds < 60, "the run did not end");
-                Thread.Sleep(20);
-            }
+            Wait_until(() => programmer.m_programmer_state == Programmer.Programmer_state_type.PROGRAMMER_STATE_INIT && form_main.m_result != (int)Result.in_progress);
         }
 
         public static string Last_result_line() =>

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Threading;
 using Global_Files;
 using SW_Version_Programmer;
 using SoftwareVersionFileConverter;
@@ -79,14 +78,11 @@ namespace SW_Version_Programmer.Tests
                 string mot = Mot(Enumerable.Range(0, 0x10000 / 32).Select(i => Record(0xF0000 + 32 * i, code.Skip(32 * i).Take(32).ToArray())).ToArray());
                 FormMain form_main = Console_mode("true", mot, bootloader.Link, "false", "serial", "57600", "0", "0");
                 Programmer programmer = Field<Programmer>(form_main, "m_programmer");
-                while (programmer.m_programmer_state != Programmer.Programmer_state_type.PROGRAMMER_STATE_ROBOT_MEMORY_PROGRAM)
-                    Thread.Sleep(20);
+                Wait_until(() => programmer.m_programmer_state == Programmer.Programmer_state_type.PROGRAMMER_STATE_ROBOT_MEMORY_PROGRAM);
 
                 Call(form_main, "button_software_version_program_stop_Click", form_main, EventArgs.Empty);
-                for (int i = 0; i < 250 && programmer.m_programmer_state != Programmer.Programmer_state_type.PROGRAMMER_STATE_INIT; i++)
-                    Thread.Sleep(20);
+                Wait_until(() => programmer.m_programmer_state == Programmer.Programmer_state_type.PROGRAMMER_STATE_INIT);
 
-                Assert.Equal(Programmer.Programmer_state_type.PROGRAMMER_STATE_INIT, programmer.m_programmer_state);
                 Assert.Contains("Process Stopped By The User", form_main.user_info_str);
                 Assert.False(Field<Communication>(form_main, "m_communication").m_com_port.IsOpen());
             }
