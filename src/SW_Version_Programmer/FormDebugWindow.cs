@@ -107,7 +107,12 @@ namespace SW_Version_Programmer
             if (openFileDialog.ShowDialog() == DialogResult.OK)
             {
                 str_file_name = openFileDialog.FileName;
-                Process.Start(str_file_name);
+                // Mono's shell execute does not hand a document to the desktop's opener, so on
+                // Unix the file goes to xdg-open directly.
+                if (Environment.OSVersion.Platform == PlatformID.Unix)
+                    Process.Start("xdg-open", "\"" + str_file_name + "\"");
+                else
+                    Process.Start(str_file_name);
             }
         }
 
