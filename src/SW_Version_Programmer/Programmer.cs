@@ -98,6 +98,7 @@ namespace SW_Version_Programmer
                             this.m_form_main.User_information_clear();
                             this.Programmer_state_sequence_next();
                         }
+                        // The image a development step has just loaded is kept for that step.
                         else if ((this.m_software_version.m_data != null) && !this.m_programmer_state_debug_enable)
                         {
                             this.m_software_version.Software_version_init();
