@@ -113,7 +113,7 @@ namespace SW_Version_Programmer.Tests
             string[] lines = File.ReadAllLines(Mot(Record(0xF0000, 1, 2, 3)));
             lines[1] = lines[1].Substring(0, lines[1].Length - 2) + "00";
 
-            Exception exception = Assert.Throws<Exception>(() => new ConvertSrecordFileToCdata().Convert(lines, "Tellera"));
+            Exception exception = Assert.Throws<Exception>(() => new ConvertSrecordFileToCdata().Convert(lines, "Image"));
             Assert.Equal("CheckSum Failure", exception.Message);
         }
     }
