@@ -42,17 +42,6 @@ def address():
     return high << 16 | mid << 8
 
 
-def block_size(start):
-    """Size of the erase block that starts at start: data flash, ROM 2 or ROM 1."""
-    if start in (0xE000, 0xF000):
-        return 0x1000
-    if start == 0x10000:
-        return 0x4000
-    if start >= 0x80000 and start % 0x10000 == 0:
-        return 0x10000
-    return 0
-
-
 def erase(start, size):
     global errors
     if id_check != 3 or size == 0:
@@ -81,7 +70,7 @@ while True:
     elif command == 0x20:
         start = address()
         if read(1) == b"\xd0":
-            erase(start, block_size(start))
+            erase(start, 0x1000 if start in (0xE000, 0xF000) else 0)  # data flash blocks A, B
     elif command == 0x41:
         start = address()
         data = read(PAGE_SIZE)

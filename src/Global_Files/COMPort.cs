@@ -1,7 +1,6 @@
 using System;
 using System.IO.Ports;
 using System.Threading;
-using System.Windows.Forms;
 
 namespace Global_Files
 {
@@ -27,7 +26,7 @@ namespace Global_Files
         //* Open()
         //* This function opens the port and starts passing received bytes to the handler
         //*
-        //* Inputs:         show_error_message = tell the user why the port did not open
+        //* Inputs:         show_error_message = every caller passes false; nothing is shown
         //* Returns:        true if the port was opened
         //**************************************************************************************************
         public bool Open(bool show_error_message)
@@ -36,10 +35,8 @@ namespace Global_Files
             {
                 m_serial_port.Open();
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                if (show_error_message)
-                    MessageBox.Show(ex.Message, "Serial Port", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
             }
             Thread receive_thread = new Thread(Data_receive_poll);

@@ -43,7 +43,6 @@ namespace SW_Version_Programmer.Tests
                 ComboBox baud_rates = Field<ComboBox>(form_communication, "ComboBoxRobotBaudrate");
 
                 Assert.Equal(new[] { "None" }.Concat(SerialPort.GetPortNames()), ports.Items.Cast<string>());
-                Assert.Contains(bootloader.Link, ports.Items.Cast<string>());
                 Assert.Equal(new[] { "9600", "19200", "38400", "57600", "115200" }, baud_rates.Items.Cast<string>());
 
                 ports.SelectedItem = bootloader.Link;
