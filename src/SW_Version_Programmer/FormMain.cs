@@ -512,10 +512,12 @@ namespace SW_Version_Programmer
 
             // The same list instance is rebound, so DataSource is cleared first; otherwise the
             // combo box does not show the new order. Mono raises SelectedIndexChanged while it is
-            // rebound, and that handler must not call back here.
+            // rebound, and that handler must not call back here. Mono also keeps the list's last
+            // position, so the box is put back on the first entry, the file that Start programs.
             m_software_version_file_name_rebinding = true;
             combo_box_software_version_file_name.DataSource = null;
             combo_box_software_version_file_name.DataSource = m_software_version_file_name;
+            combo_box_software_version_file_name.SelectedIndex = 0;
             m_software_version_file_name_rebinding = false;
 
             Properties.Settings.Default.software_version_file_name_1 = m_software_version_file_name[0];

@@ -23,10 +23,16 @@ namespace SW_Version_Programmer.Tests
                 Call(form_main, "FormMain_DragDrop", form_main, new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { name }), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
 
             string[] newest_first = { names[3], names[5], names[4], names[2], names[1] };
-            Assert.Equal(newest_first, Field<ComboBox>(form_main, "combo_box_software_version_file_name").Items.Cast<string>());
+            ComboBox combo_box = Field<ComboBox>(form_main, "combo_box_software_version_file_name");
+            Assert.Equal(newest_first, combo_box.Items.Cast<string>());
             Properties.Settings.Default.Reload();
             Assert.Equal(newest_first, new[] { Properties.Settings.Default.software_version_file_name_1, Properties.Settings.Default.software_version_file_name_2,
                 Properties.Settings.Default.software_version_file_name_3, Properties.Settings.Default.software_version_file_name_4, Properties.Settings.Default.software_version_file_name_5 });
+
+            // An older entry chosen from the drop-down goes first and stays shown.
+            combo_box.SelectedIndex = 2;
+            Assert.Equal(names[4], combo_box.Text);
+            Assert.Equal(names[4], Properties.Settings.Default.software_version_file_name_1);
         }
 
         [Fact]
