@@ -108,9 +108,10 @@ namespace SW_Version_Programmer
             {
                 str_file_name = openFileDialog.FileName;
                 // Mono's shell execute does not hand a document to the desktop's opener, so on
-                // Unix the file goes to xdg-open directly.
+                // Unix the file goes to xdg-open directly, with '/' separators, as the program's
+                // own backslash paths are translated only for Mono's file calls.
                 if (Environment.OSVersion.Platform == PlatformID.Unix)
-                    Process.Start("xdg-open", "\"" + str_file_name + "\"");
+                    Process.Start("xdg-open", "\"" + str_file_name.Replace('\\', '/') + "\"");
                 else
                     Process.Start(str_file_name);
             }
