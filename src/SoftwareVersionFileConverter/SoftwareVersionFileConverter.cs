@@ -20,7 +20,7 @@ namespace SoftwareVersionFileConverter
 
         /// <summary>
         /// The output path is tellera_path with every ".mot" replaced by ".tellera". Errors are
-        /// only written to the console, so the caller gets no result either way.
+        /// written to the console and thrown on to the caller.
         /// </summary>
         public void ConvertMotToTxt(string mot_path, string tellera_path)
         {
@@ -67,6 +67,7 @@ namespace SoftwareVersionFileConverter
             catch (Exception exception)
             {
                 Console.WriteLine(exception.Message);
+                throw;
             }
 
         }

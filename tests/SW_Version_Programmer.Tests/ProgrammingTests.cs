@@ -3,7 +3,6 @@ using System.IO;
 using System.Linq;
 using Global_Files;
 using SW_Version_Programmer;
-using SoftwareVersionFileConverter;
 using Xunit;
 using static SW_Version_Programmer.Tests.Helpers;
 
@@ -110,11 +109,25 @@ namespace SW_Version_Programmer.Tests
         [Fact]
         public void Srecord_with_a_wrong_checksum_is_refused()
         {
-            string[] lines = File.ReadAllLines(Mot(Record(0xF0000, 1, 2, 3)));
-            lines[1] = lines[1].Substring(0, lines[1].Length - 2) + "00";
+            using (Bootloader bootloader = new Bootloader())
+            {
+                // An earlier good conversion of the same name leaves its .robomo behind.
+                string mot = Image(out _);
+                FormMain earlier = new FormMain();
+                earlier.Start_programming();
+                earlier.Software_version_analyze(mot);
+                string[] lines = File.ReadAllLines(mot);
+                lines[1] = lines[1].Substring(0, lines[1].Length - 2) + "00";
+                File.WriteAllLines(mot, lines);
 
-            Exception exception = Assert.Throws<Exception>(() => new ConvertSrecordFileToCdata().Convert(lines, "Image"));
-            Assert.Equal("CheckSum Failure", exception.Message);
+                FormMain form_main = Console_mode("true", mot, bootloader.Link, "false", "serial", "57600", "0", "0");
+                Wait_for_result(form_main);
+
+                Assert.Equal(3, form_main.m_result);
+                Assert.Equal("Error 2" + Environment.NewLine + "CheckSum Failure", form_main.user_error_str);
+                Assert.True(bootloader.Flash().All(b => b == 0xFF));
+                Assert.Contains(",Fail,", Last_result_line());
+            }
         }
     }
 }
