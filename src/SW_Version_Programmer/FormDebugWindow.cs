@@ -19,8 +19,8 @@ namespace SW_Version_Programmer
         private string m_debug_window_file_date_time = DateTime.Now.ToString("dd_MM_yyyy_HH_mm_ss");
 
         /// <summary>
-        /// Serializes writers from any thread so each message reaches the text box and the log file
-        /// in the same order. The thread that waits on it must also release it.
+        /// Serializes writers from any thread so each message reaches the log file whole and in
+        /// order. The thread that waits on it must also release it.
         /// </summary>
         private Mutex m_mutex_debug_window_write = new Mutex();
 
@@ -37,8 +37,8 @@ namespace SW_Version_Programmer
 
         private void FormDebugWindow_Load(object sender, EventArgs e)
         {
-            // Start acts as a toggle; Stop and Debug_Activate set its checked state so it matches
-            // m_debug_window_active.
+            // Start is checked while display is on; Start, Stop and Debug_Activate set its checked
+            // state so it matches m_debug_window_active.
             ToolStripButtonStart.CheckOnClick = true;
         }
 
@@ -56,10 +56,12 @@ namespace SW_Version_Programmer
                 }
 
                 string debug_window_output = sb.ToString();
-                AppendText(debug_window_output);
                 // The log file always gets the message, even when live display is stopped.
                 Debug_window_write_to_file(debug_window_output);
                 m_mutex_debug_window_write.ReleaseMutex();
+                // Shown after the mutex is released, as a worker thread waits here for the UI
+                // thread, which may itself be waiting on the mutex to write a line of its own.
+                AppendText(debug_window_output);
             }
         }
 
@@ -69,8 +71,8 @@ namespace SW_Version_Programmer
             {
                 if (TextBoxDebugWindow.InvokeRequired)
                 {
-                    // Invoke is synchronous, so the calling thread keeps the mutex until the UI
-                    // thread has shown the text.
+                    // Invoke is synchronous, so the calling thread waits until the UI thread has
+                    // shown the text.
                     TextBoxDebugWindow.Invoke(new Action<string>(AppendText), new object[] { text });
                 }
                 else
@@ -86,6 +88,9 @@ namespace SW_Version_Programmer
 
         private void ToolStripButtonStart_Click(object sender, EventArgs e)
         {
+            // CheckOnClick unchecks a Start that was already checked; display stays on, so it is
+            // checked again.
+            ToolStripButtonStart.Checked = true;
             m_debug_window_active = true;
         }
 
@@ -161,9 +166,9 @@ namespace SW_Version_Programmer
 
         private void Write_file(string file_name, string str_to_write)
         {
+            StreamWriter streamWriter = null;
             try
             {
-                StreamWriter streamWriter;
                 if (!File.Exists(file_name))
                     streamWriter = File.CreateText(file_name);
                 else
@@ -183,6 +188,12 @@ namespace SW_Version_Programmer
                                 "Write File Exception",
                                 MessageBoxButtons.OK,
                                 MessageBoxIcon.Error);
+            }
+            finally
+            {
+                // Closes the file also when a write or flush failed.
+                if (streamWriter != null)
+                    streamWriter.Dispose();
             }
         }
 

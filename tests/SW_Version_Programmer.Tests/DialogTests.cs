@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.IO.Ports;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Global_Files;
 using SW_Version_Programmer;
@@ -162,6 +163,25 @@ namespace SW_Version_Programmer.Tests
             Assert.Contains("logged line", File.ReadAllText(log));
             Call(debug_window, "ToolStripButtonClear_Click", debug_window, EventArgs.Empty);
             Assert.Equal("", text.Text);
+
+            // While a worker thread waits for the UI thread to show its line, the UI thread writes one too.
+            string shown = null;
+            Thread ui_thread = new Thread(() =>
+            {
+                FormDebugWindow window = new FormDebugWindow();
+                window.Show();
+                window.Debug_Activate();
+                Thread worker = new Thread(() => window.Debug_window_write_line("worker line", true)) { IsBackground = true };
+                worker.Start();
+                Thread.Sleep(500);
+                window.Debug_window_write_line("ui line", true);
+                while (!worker.Join(10))
+                    Application.DoEvents();
+                shown = Field<TextBox>(window, "TextBoxDebugWindow").Text;
+            }) { IsBackground = true };
+            ui_thread.Start();
+            Assert.True(ui_thread.Join(10000), "the UI thread and the worker wait on each other");
+            Assert.Contains("worker line", shown);
         }
     }
 }
