@@ -34,6 +34,9 @@ namespace SW_Version_Programmer
         /// </summary>
         private              ushort  m_communication_data_receive_buffer_index = 0;
         private              byte[]  m_communication_data_receive_buffer = new byte[COMMUNICATION_DATA_RECEIVE_BUFFER_SIZE];
+        // Taken by the clear and by the handler thread's copy, so a clear is never undone by a copy
+        // that read the index before it.
+        private              object  m_communication_data_receive_buffer_lock = new object();
         
         // Console Mode
         bool m_console_mode; 
@@ -179,10 +182,13 @@ namespace SW_Version_Programmer
         {
             // Only the data buffer and its count are reset. Bytes still pending in the interrupt
             // ring are copied in after the clear.
-            for (short i = 0; i < COMMUNICATION_DATA_RECEIVE_BUFFER_SIZE; i++)
-                m_communication_data_receive_buffer[i] = 0;
+            lock (m_communication_data_receive_buffer_lock)
+            {
+                for (short i = 0; i < COMMUNICATION_DATA_RECEIVE_BUFFER_SIZE; i++)
+                    m_communication_data_receive_buffer[i] = 0;
 
-            m_communication_data_receive_buffer_index = 0;		
+                m_communication_data_receive_buffer_index = 0;
+            }
         }
 
         //***********************************************************************************
@@ -249,8 +255,11 @@ namespace SW_Version_Programmer
                 {  
                     data_retrieve = (byte)m_communication_data_receive_buffer_interrupt[temp_interrupt_buffer_index]; //read the next byte in the data received bufer
                     temp_interrupt_buffer_index = (ushort)((temp_interrupt_buffer_index+1) % COMMUNICATION_DATA_RECEIVE_BUFFER_INTERRUPT_SIZE); //inrease and wrap to create a indicator for handled data
-                    m_communication_data_receive_buffer[m_communication_data_receive_buffer_index] = data_retrieve; //put it into the data received buffer
-                    m_communication_data_receive_buffer_index = (ushort)((m_communication_data_receive_buffer_index+1) % COMMUNICATION_DATA_RECEIVE_BUFFER_SIZE); //dend of databuffer, wrap at end         
+                    lock (m_communication_data_receive_buffer_lock)
+                    {
+                        m_communication_data_receive_buffer[m_communication_data_receive_buffer_index] = data_retrieve; //put it into the data received buffer
+                        m_communication_data_receive_buffer_index = (ushort)((m_communication_data_receive_buffer_index+1) % COMMUNICATION_DATA_RECEIVE_BUFFER_SIZE); //dend of databuffer, wrap at end         
+                    }
                 }
                               
             }
