@@ -131,9 +131,8 @@ namespace SoftwareVersionFileConverter
 
                 address_string = s.Substring(S_RECORD_PARAMETER_INDEX_ADDRESS, address_length);
                 // Padding to eight digits lets S1, S2 and S3 addresses match the X8 keys built in
-                // the main loop. Those keys are upper-case hex, so an address written in lower
-                // case is never found there.
-                address_string = address_string.PadLeft(8, '0');
+                // the main loop. Those keys are upper-case hex, so the address is upper-cased too.
+                address_string = address_string.PadLeft(8, '0').ToUpper();
                 // The stored value is the data plus the trailing checksum byte, which the later
                 // loops leave out.
                 dictionary.Add(address_string, s.Substring(S_RECORD_PARAMETER_INDEX_ADDRESS + address_length));
@@ -228,14 +227,14 @@ namespace SoftwareVersionFileConverter
                
                     try
                     {
-                        // An empty output_file means no file is written. Write errors are ignored
-                        // and the text is still returned.
+                        // An empty output_file means no file is written. A write error, for example
+                        // while the file is open elsewhere, is thrown on to the caller.
                         if (!output_file.Equals(string.Empty))
                             File.WriteAllText(output_file, sb_code.ToString());
                     }
                     catch (Exception)
                     {
-                        //Do nothing, perhaps the file is open
+                        throw;
                     }
 
 

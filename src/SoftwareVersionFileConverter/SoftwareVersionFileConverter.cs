@@ -107,6 +107,7 @@ namespace SoftwareVersionFileConverter
                 // The wait is needed because the executable is deleted and its output file read
                 // right after.
                 process.WaitForExit();
+                process.Dispose();
                 File.Delete(exe_path);
 
                 string temp_strings = File.ReadAllText(temp_path);
@@ -137,12 +138,14 @@ namespace SoftwareVersionFileConverter
 
 
                 var result = zero_tag_and_remaining_strings.Split(remove_strings, StringSplitOptions.RemoveEmptyEntries);
-                // Here the output path comes from the input .mot path.
-                File.WriteAllLines(mot_path.Replace(".mot", ".tellera"), result);
+                // Here the output path is the input path with its extension changed, so it never
+                // names the input file itself.
+                File.WriteAllLines(Path.ChangeExtension(mot_path, ".tellera"), result);
             }
             catch (Exception exception)
             {
                 Console.WriteLine(exception.Message);
+                throw;
             }
 
         }
@@ -154,10 +157,12 @@ namespace SoftwareVersionFileConverter
             Assembly _Assembly = Assembly.GetExecutingAssembly();
             // GetManifestResourceStream returns null for an unknown name. The resulting exception
             // lands in the caller's catch.
-            Stream _Stream = _Assembly.GetManifestResourceStream(manifest_resource_name);
-            byte[] _ByteArray = new Byte[_Stream.Length];
-            _Stream.Read(_ByteArray, 0, _ByteArray.Length);
-            return _ByteArray;
+            using (Stream _Stream = _Assembly.GetManifestResourceStream(manifest_resource_name))
+            {
+                byte[] _ByteArray = new Byte[_Stream.Length];
+                _Stream.Read(_ByteArray, 0, _ByteArray.Length);
+                return _ByteArray;
+            }
         }
     }
 }

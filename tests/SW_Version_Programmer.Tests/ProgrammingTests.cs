@@ -104,6 +104,17 @@ namespace SW_Version_Programmer.Tests
             Software_Version windows_file = new Software_Version();
             windows_file.Software_version_analyze(robomo);
             Assert.Equal(software_version.m_data, windows_file.m_data);
+
+            // Hex digits in lower case give the same image.
+            string mot = Mot(Record(0xFAB00, 1, 2), Record(0xFAB03, 3));
+            File.WriteAllLines(mot, File.ReadAllLines(mot).Select(line => line.Substring(0, 2) + line.Substring(2).ToLower()));
+            Software_Version lower_case = new Software_Version();
+            lower_case.Software_version_analyze(form_main.Software_version_analyze(mot));
+            Assert.Equal(new byte[] { 1, 2, 0xFF, 3 }, lower_case.m_data);
+
+            // While C_Data.txt is open elsewhere, the conversion fails instead of reading what it held.
+            using (new FileStream(Path.Combine(Environment.CurrentDirectory, "C_Data.txt"), FileMode.Open, FileAccess.Read, FileShare.Read))
+                Assert.Null(form_main.Software_version_analyze(Mot(Record(0xF0000, 7))));
         }
 
         [Fact]
