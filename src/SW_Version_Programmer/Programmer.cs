@@ -40,12 +40,7 @@ namespace SW_Version_Programmer
         /// </summary>
         public void Software_version_program_handler()
         {
-            bool flag2 = true;
-            if (this.m_debug_window == null)
-            {
-                flag2 = false;
-            }
-            if (flag2)
+            if (this.m_debug_window != null)
             {
                 Color color;
                 // A state change is shown only once, when it is first seen. INIT and
@@ -106,12 +101,12 @@ namespace SW_Version_Programmer
                         }
                         break;
                     case Programmer_state_type.PROGRAMMER_STATE_SW_VERSION_FILE_INIT:
-                        string str2 = this.m_form_main.Software_version_analyze(Properties.Settings.Default.software_version_file_name_1);
+                        string software_version_file_name = this.m_form_main.Software_version_analyze(Properties.Settings.Default.software_version_file_name_1);
                         // A null result from the form means the image file could not be read, and
                         // the run fails before the port is touched.
-                        if ((object)str2 != null)
+                        if (software_version_file_name != null)
                         {
-                            this.m_software_version.Software_version_analyze(str2);
+                            this.m_software_version.Software_version_analyze(software_version_file_name);
                             this.Programmer_state_sequence_next();
                         }
                         else
@@ -129,7 +124,7 @@ namespace SW_Version_Programmer
                     case Programmer_state_type.PROGRAMMER_STATE_PC_COMMUNICATION_INIT:
                         // The port is always opened at 9600 first, the rate used for the baud-rate
                         // handshake.
-                        if (this.m_communication.Com_port_connect(Properties.Settings.Default.com_port_name, this.Baud_rate_convert_value_to_string(Command_baud_rate_type.BAUD_RATE_9600)))
+                        if (this.m_communication.Com_port_connect(Properties.Settings.Default.com_port_name, this.Baud_rate_convert_value_to_string(PROGRAMMER_COMMAND_BAUD_RATE_AUTO_ADJUST_BIT_RATE)))
                         {
                             Thread.Sleep(200);
                             this.Programmer_state_sequence_next();
@@ -206,9 +201,9 @@ namespace SW_Version_Programmer
                         result = this.Programmer_command_execute(Programmer_command_type.PROGRAMMER_COMMAND_ROBOT_BOOTLOADER_VERSION_GET, retry_number_max, 0);
                         if (result.Equals(Programmer_result_type.PROGRAMMER_RESULT_SUCCESS))
                         {
-                            StringBuilder builder2 = new StringBuilder();
-                            builder2.Append("Robot Bootloader Version:\t" + this.m_robot_bootloader_version);
-                            this.m_form_main.User_information_display(builder2.ToString(), Color.Black, true);
+                            StringBuilder builder = new StringBuilder();
+                            builder.Append("Robot Bootloader Version:\t" + this.m_robot_bootloader_version);
+                            this.m_form_main.User_information_display(builder.ToString(), Color.Black, true);
                             this.Programmer_state_sequence_next();
                         }
                         else
@@ -295,7 +290,7 @@ namespace SW_Version_Programmer
             cpu_memory_information.memory_address_blank_value = 0;
             cpu_memory_information.memory_page_size = 0;
             cpu_memory_information.memory_page_number = 0;
-            switch ((CPU_type)(byte)Properties.Settings.Default.cpu_type)
+            switch ((CPU_type)Properties.Settings.Default.cpu_type)
             {
                 case CPU_type.CPU_TYPE_1:
                     cpu_memory_blocks = this.m_cpu_type_1_memory_blocks;
@@ -304,7 +299,7 @@ namespace SW_Version_Programmer
                     cpu_memory_blocks = this.m_cpu_type_2_memory_blocks;
                     break;
             }
-            switch ((CPU_type)(byte)Properties.Settings.Default.cpu_type)
+            switch ((CPU_type)Properties.Settings.Default.cpu_type)
             {
                 case CPU_type.CPU_TYPE_1:
                 case CPU_type.CPU_TYPE_2:
@@ -330,7 +325,7 @@ namespace SW_Version_Programmer
         /// </summary>
         private void CPU_memory_block_information(CPU_memory_block_type cpu_memory_block_type, ref CPU_memory_block_information_type cpu_memory_block_information)
         {
-            switch ((CPU_type)(byte)Properties.Settings.Default.cpu_type)
+            switch ((CPU_type)Properties.Settings.Default.cpu_type)
             {
                 case CPU_type.CPU_TYPE_1:
                 case CPU_type.CPU_TYPE_2:
@@ -395,7 +390,7 @@ namespace SW_Version_Programmer
         {
             CPU_memory_block_type[] cpu_memory_blocks = null;
             Programmer_result_type result = Programmer_result_type.PROGRAMMER_RESULT_NOT_SET;
-            switch ((CPU_type)(byte)Properties.Settings.Default.cpu_type)
+            switch ((CPU_type)Properties.Settings.Default.cpu_type)
             {
                 case CPU_type.CPU_TYPE_1:
                     cpu_memory_blocks = this.m_cpu_type_1_memory_blocks;
@@ -704,7 +699,7 @@ namespace SW_Version_Programmer
         /// </summary>
         private void Programmer_state_sequence_next()
         {
-            this.m_programmer_state_sequence_index = (short)(this.m_programmer_state_sequence_index + 1);
+            this.m_programmer_state_sequence_index += 1;
             this.m_programmer_state = this.m_programmer_state_sequence[this.m_programmer_state_sequence_index];
             // When the debug flag is set, the first sequence step after it is redirected straight
             // to SUCCESS and the flag is cleared, so a development step ends after that one step.
@@ -724,15 +719,15 @@ namespace SW_Version_Programmer
         /// </summary>
         public void Programmer_development_step_start(Programmer_state_type programmer_state)
         {
-            string str = this.m_form_main.Software_version_analyze(Properties.Settings.Default.software_version_file_name_1);
-            if ((object)str != null)
+            string software_version_file_name = this.m_form_main.Software_version_analyze(Properties.Settings.Default.software_version_file_name_1);
+            if (software_version_file_name != null)
             {
-                this.m_software_version.Software_version_analyze(str);
+                this.m_software_version.Software_version_analyze(software_version_file_name);
             }
             this.m_cpu_memory_program_page_number = 0;
             this.CPU_memory_information(ref this.m_cpu_memory_information);
             this.m_programmer_state_sequence_index = (short)Array.IndexOf(this.m_programmer_state_sequence, programmer_state);
-            this.m_programmer_state = ((object)str != null) ? programmer_state : Programmer_state_type.PROGRAMMER_STATE_FAIL;
+            this.m_programmer_state = (software_version_file_name != null) ? programmer_state : Programmer_state_type.PROGRAMMER_STATE_FAIL;
         }
 
         /// <summary>
@@ -743,7 +738,7 @@ namespace SW_Version_Programmer
         /// </summary>
         public Programmer_result_type Programmer_command_execute(Programmer_command_type command, short retry_number_max, long value_1 = 0)
         {
-            if ((this.m_communication == null) || ((object)this.m_communication.m_com_port == null))
+            if ((this.m_communication == null) || (this.m_communication.m_com_port == null))
             {
                 if (Properties.Settings.Default.programmer_debug_enable)
                 {
@@ -792,7 +787,7 @@ namespace SW_Version_Programmer
                         this.m_communication.Communication_data_receive_buffer_clear();
                         // The enum values double as the wire codes. The low byte of the selected
                         // rate code is sent, and the robot must echo the same byte.
-                        this.m_communication_data_send_buffer[0] = (byte)(short)this.Baud_rate_convert_string_to_value(Properties.Settings.Default.com_port_baud_rate);
+                        this.m_communication_data_send_buffer[0] = (byte)this.Baud_rate_convert_string_to_value(Properties.Settings.Default.com_port_baud_rate);
                         this.m_communication.Communication_data_send(this.m_communication_data_send_buffer, 0, 1);
                         if (this.Programmer_command_result(Programmer_command_type.PROGRAMMER_COMMAND_ROBOT_COMMUNICATION_BAUD_RATE_SET, 0L).Equals(Programmer_result_type.PROGRAMMER_RESULT_SUCCESS))
                         {
@@ -838,7 +833,7 @@ namespace SW_Version_Programmer
                         uint num9 = CPU_MEMORY_ADDRESS_NOT_SET;
                         byte num10 = 0;
                         byte[] data = null;
-                        switch ((CPU_type)(byte)Properties.Settings.Default.cpu_type)
+                        switch ((CPU_type)Properties.Settings.Default.cpu_type)
                         {
                             case CPU_type.CPU_TYPE_1:
                             case CPU_type.CPU_TYPE_2:
@@ -911,7 +906,7 @@ namespace SW_Version_Programmer
                         this.m_communication.Communication_data_receive_buffer_clear();
                         this.m_communication_data_send_buffer[0] = 32;
                         this.m_communication.Communication_data_send(this.m_communication_data_send_buffer, 0, 1);
-                        CPU_memory_block_type cpu_memory_block_type = (CPU_memory_block_type)(short)value_1;
+                        CPU_memory_block_type cpu_memory_block_type = (CPU_memory_block_type)value_1;
                         CPU_memory_block_information_type cpu_memory_block_information = new CPU_memory_block_information_type();
                         this.CPU_memory_block_information(cpu_memory_block_type, ref cpu_memory_block_information);
                         // The block start is sent as its middle byte then its high byte, with the
@@ -1030,7 +1025,7 @@ namespace SW_Version_Programmer
                         Thread.Sleep(num3);
                         if (this.m_communication.Communication_data_receive_buffer_byte_number() == num5)
                         {
-                            if (this.m_communication.Communication_data_receive_buffer_byte(0) == (byte)(short)this.Baud_rate_convert_string_to_value(Properties.Settings.Default.com_port_baud_rate))
+                            if (this.m_communication.Communication_data_receive_buffer_byte(0) == (byte)this.Baud_rate_convert_string_to_value(Properties.Settings.Default.com_port_baud_rate))
                             {
                                 result = Programmer_result_type.PROGRAMMER_RESULT_SUCCESS;
                             }
@@ -1076,7 +1071,7 @@ namespace SW_Version_Programmer
                             this.m_cpu_status_register.data_receive_timeout_status = ((this.m_communication.Communication_data_receive_buffer_byte(1) & 2) != 0) ? CPU_status_register_data_receive_timeout_status_type.CPU_STATUS_REGISTER_DATA_RECEIVE_TIMEOUT_STATUS_TIMEOUT : CPU_status_register_data_receive_timeout_status_type.CPU_STATUS_REGISTER_DATA_RECEIVE_TIMEOUT_STATUS_NORMAL_OPERATION;
                             // Bits 3 and 2 of status byte 1 give the ID check result: 0 unchecked,
                             // 1 mismatch, 2 reserved, 3 match.
-                            switch ((byte)((byte)(this.m_communication.Communication_data_receive_buffer_byte(1) >> 2) & 3))
+                            switch ((this.m_communication.Communication_data_receive_buffer_byte(1) >> 2) & 3)
                             {
                                 case 0:
                                     this.m_cpu_status_register.id_check_status = CPU_status_register_id_check_status_type.CPU_STATUS_REGISTER_ID_CHECK_STATUS_UNCHECK;
@@ -1101,7 +1096,7 @@ namespace SW_Version_Programmer
                         Thread.Sleep(num3);
                         if (this.m_communication.Communication_data_receive_buffer_byte_number() == num5)
                         {
-                            Buffer.BlockCopy(this.m_communication.Communication_data_receive_buffer(), 0, this.m_cpu_memory_page_data_robot, 0, (int)this.m_cpu_memory_information.memory_page_size);
+                            Buffer.BlockCopy(this.m_communication.Communication_data_receive_buffer(), 0, this.m_cpu_memory_page_data_robot, 0, this.m_cpu_memory_information.memory_page_size);
                             result = Programmer_result_type.PROGRAMMER_RESULT_SUCCESS;
                         }
                         break;
@@ -1262,7 +1257,7 @@ namespace SW_Version_Programmer
                 case Programmer_command_type.PROGRAMMER_COMMAND_ROBOT_MEMORY_BLOCK_ERASE_ALL:
                     return "Erase All Memory Blocks";
                 case Programmer_command_type.PROGRAMMER_COMMAND_ROBOT_MEMORY_BLOCK_ERASE:
-                    return "Erase Memory Block:   " + Convert.ToString((CPU_memory_block_type)(short)value_1);
+                    return "Erase Memory Block:   " + Convert.ToString((CPU_memory_block_type)value_1);
                 case Programmer_command_type.PROGRAMMER_COMMAND_ROBOT_MEMORY_PAGE_PROGRAM:
                     return "Program Memory Page:   " + value_1.ToString("X");
                 case Programmer_command_type.PROGRAMMER_COMMAND_ROBOT_MEMORY_PAGE_READ:
@@ -1369,7 +1364,7 @@ namespace SW_Version_Programmer
 
         public string CPU_type_convert_value_to_string(short cpu_type)
         {
-            switch ((CPU_type)(byte)cpu_type)
+            switch ((CPU_type)cpu_type)
             {
                 case CPU_type.CPU_TYPE_1:
                     return Properties.Resources.CPU_TYPE_1_NAME;
