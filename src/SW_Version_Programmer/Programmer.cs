@@ -432,8 +432,8 @@ namespace SW_Version_Programmer
             result = Programmer_result_type.PROGRAMMER_RESULT_SUCCESS;
             // Steps through the block one page at a time from start to exclusive end. A stop
             // request ends the loop as a failure before the next page is sent.
-            uint num = cpu_memory_block_information.memory_block_address_start;
-            while (num < cpu_memory_block_information.memory_block_address_end)
+            uint cpu_memory_page_address = cpu_memory_block_information.memory_block_address_start;
+            while (cpu_memory_page_address < cpu_memory_block_information.memory_block_address_end)
             {
                 if (this.m_programmer_process_stop)
                 {
@@ -445,30 +445,30 @@ namespace SW_Version_Programmer
                 }
                 if (result.Equals(Programmer_result_type.PROGRAMMER_RESULT_SUCCESS))
                 {
-                    result = this.CPU_memory_page_program(num, retry_number_max);
+                    result = this.CPU_memory_page_program(cpu_memory_page_address, retry_number_max);
                     // The counter goes up even when a page fails or is skipped as blank. It feeds
                     // the progress display.
                     this.m_cpu_memory_program_page_number += 1;
                 }
-                num = num + this.m_cpu_memory_information.memory_page_size;
+                cpu_memory_page_address = cpu_memory_page_address + this.m_cpu_memory_information.memory_page_size;
             }
             return result;
         }
 
         private bool CPU_memory_page_blank(ref byte[] memory_page_data)
         {
-            bool flag = true;
+            bool blank = true;
             uint index = 0;
             while (index < this.m_cpu_memory_information.memory_page_size)
             {
                 if (!memory_page_data[index].Equals(this.m_cpu_memory_information.memory_address_blank_value))
                 {
-                    flag = false;
+                    blank = false;
                     break;
                 }
                 index += 1;
             }
-            return flag;
+            return blank;
         }
 
         /// <summary>
@@ -478,7 +478,7 @@ namespace SW_Version_Programmer
         private Programmer_result_type CPU_memory_page_program(uint cpu_memory_page_address_start, short retry_number_max)
         {
             Programmer_result_type result;
-            bool flag = true;
+            bool memory_readback_done = true;
             bool retry;
             this.m_stop_watch_memory_program_verify.Reset();
             this.m_stop_watch_memory_program_verify.Start();
@@ -486,21 +486,13 @@ namespace SW_Version_Programmer
             do
             {
                 result = Programmer_result_type.PROGRAMMER_RESULT_SUCCESS;
-                // flag marks that a read-back was done this pass. It gates the retry decision at
-                // the end of the loop.
-                flag = false;
-                bool flag2 = true;
-                if (flag2)
-                {
-                    // A page that holds only the blank value in the image is never sent. The
-                    // method returns success at once, and the caller still counts the page, so
-                    // progress covers skipped pages too.
-                    if (this.CPU_memory_page_blank(ref this.m_cpu_memory_page_data_software_version))
-                    {
-                        flag2 = false;
-                    }
-                }
-                if (!flag2)
+                // memory_readback_done marks that a read-back was done this pass. It gates the
+                // retry decision at the end of the loop.
+                memory_readback_done = false;
+                // A page that holds only the blank value in the image is never sent. The method
+                // returns success at once, and the caller still counts the page, so progress
+                // covers skipped pages too.
+                if (this.CPU_memory_page_blank(ref this.m_cpu_memory_page_data_software_version))
                 {
                     return Programmer_result_type.PROGRAMMER_RESULT_SUCCESS;
                 }
@@ -547,7 +539,7 @@ namespace SW_Version_Programmer
                 }
                 if (FormMain.s_memory_readback_verify_enable)
                 {
-                    flag = true;
+                    memory_readback_done = true;
                     if (result.Equals(Programmer_result_type.PROGRAMMER_RESULT_SUCCESS))
                     {
                         result = this.Programmer_command_execute(Programmer_command_type.PROGRAMMER_COMMAND_ROBOT_BOOTLOADER_STATUS_CLEAR, retry_number_max, 0);
@@ -583,19 +575,19 @@ namespace SW_Version_Programmer
                     }
                     if (result.Equals(Programmer_result_type.PROGRAMMER_RESULT_SUCCESS))
                     {
-                        ushort num5 = 0;
-                        while (num5 < this.m_cpu_memory_information.memory_page_size)
+                        ushort index = 0;
+                        while (index < this.m_cpu_memory_information.memory_page_size)
                         {
                             // Compares the read-back page byte by byte with the page built from
                             // the image. The first difference counts one verify failure and fails
                             // the pass.
-                            if (!this.m_cpu_memory_page_data_robot[num5].Equals(this.m_cpu_memory_page_data_software_version[num5]))
+                            if (!this.m_cpu_memory_page_data_robot[index].Equals(this.m_cpu_memory_page_data_software_version[index]))
                             {
                                 this.m_verify_fail_number += 1;
                                 result = Programmer_result_type.PROGRAMMER_RESULT_FAIL;
                                 break;
                             }
-                            num5 += 1;
+                            index += 1;
                         }
                     }
                 }
@@ -603,7 +595,7 @@ namespace SW_Version_Programmer
                 // verification is on, the page failed, under 30 seconds have passed on the
                 // per-page stopwatch, no stop was requested and the main form allows verification
                 // retries. Without verification a failed page is never retried here.
-                retry = flag && !result.Equals(Programmer_result_type.PROGRAMMER_RESULT_SUCCESS) && (this.m_stop_watch_memory_program_verify.Elapsed.Seconds <= 30) && !this.m_programmer_process_stop && (this.m_form_main.m_verification_retry_number > 0);
+                retry = memory_readback_done && !result.Equals(Programmer_result_type.PROGRAMMER_RESULT_SUCCESS) && (this.m_stop_watch_memory_program_verify.Elapsed.Seconds <= 30) && !this.m_programmer_process_stop && (this.m_form_main.m_verification_retry_number > 0);
             }
             while (retry);
             return result;
@@ -617,21 +609,21 @@ namespace SW_Version_Programmer
         /// </summary>
         private void CPU_memory_page_data_software_version(uint memory_page_address, ref byte[] memory_page_data)
         {
-            ushort num = 0;
-            while (num < this.m_cpu_memory_information.memory_page_size)
+            ushort index = 0;
+            while (index < this.m_cpu_memory_information.memory_page_size)
             {
-                uint num2 = memory_page_address + num;
-                if (num2 < this.m_software_version.m_data_address_start)
+                uint memory_address = memory_page_address + index;
+                if (memory_address < this.m_software_version.m_data_address_start)
                 {
-                    memory_page_data[num] = this.m_cpu_memory_information.memory_address_blank_value;
+                    memory_page_data[index] = this.m_cpu_memory_information.memory_address_blank_value;
                 }
                 else
                 {
-                    // The subtraction cannot underflow, because this branch runs only when num2 is
-                    // at or above m_data_address_start.
-                    memory_page_data[num] = this.m_software_version.m_data[(int)(num2 - this.m_software_version.m_data_address_start)];
+                    // The subtraction cannot underflow, because this branch runs only when
+                    // memory_address is at or above m_data_address_start.
+                    memory_page_data[index] = this.m_software_version.m_data[memory_address - this.m_software_version.m_data_address_start];
                 }
-                num += 1;
+                index += 1;
             }
         }
 
@@ -748,21 +740,21 @@ namespace SW_Version_Programmer
             }
             int index;
             Programmer_result_type result = Programmer_result_type.PROGRAMMER_RESULT_NOT_SET;
-            short num2 = 0;
-            short time = 200;
+            short operation_number = 0;
+            short retry_delay = 200;
             do
             {
                 switch (command)
                 {
                     case Programmer_command_type.PROGRAMMER_COMMAND_ROBOT_COMMUNICATION_BAUD_RATE_AUTO_ADJUST:
-                        if (num2 > 0)
+                        if (operation_number > 0)
                         {
-                            Thread.Sleep(time);
+                            Thread.Sleep(retry_delay);
                         }
                         // Sends sixteen single zero bytes 40 ms apart at 9600 baud. The receive
                         // buffer is then cleared so that only the reply to the following byte is
                         // examined.
-                        for (int num5 = 1; num5 <= 16; num5++)
+                        for (int i = 1; i <= 16; i++)
                         {
                             this.m_communication_data_send_buffer[0] = 0;
                             this.m_communication.Communication_data_send(this.m_communication_data_send_buffer, 0, 1);
@@ -780,9 +772,9 @@ namespace SW_Version_Programmer
                         }
                         break;
                     case Programmer_command_type.PROGRAMMER_COMMAND_ROBOT_COMMUNICATION_BAUD_RATE_SET:
-                        if (num2 > 0)
+                        if (operation_number > 0)
                         {
-                            Thread.Sleep(time);
+                            Thread.Sleep(retry_delay);
                         }
                         this.m_communication.Communication_data_receive_buffer_clear();
                         // The enum values double as the wire codes. The low byte of the selected
@@ -795,9 +787,9 @@ namespace SW_Version_Programmer
                         }
                         break;
                     case Programmer_command_type.PROGRAMMER_COMMAND_ROBOT_BOOTLOADER_VERSION_GET:
-                        if (num2 > 0)
+                        if (operation_number > 0)
                         {
-                            Thread.Sleep(time);
+                            Thread.Sleep(retry_delay);
                         }
                         this.m_communication.Communication_data_receive_buffer_clear();
                         this.m_communication_data_send_buffer[0] = 0xFB;
@@ -808,9 +800,9 @@ namespace SW_Version_Programmer
                         }
                         break;
                     case Programmer_command_type.PROGRAMMER_COMMAND_ROBOT_BOOTLOADER_STATUS_CLEAR:
-                        if (num2 > 0)
+                        if (operation_number > 0)
                         {
-                            Thread.Sleep(time);
+                            Thread.Sleep(retry_delay);
                         }
                         // The decoded status fields are reset before each status clear or status
                         // read. Stale values from an earlier read therefore cannot satisfy the
@@ -825,25 +817,25 @@ namespace SW_Version_Programmer
                         }
                         break;
                     case Programmer_command_type.PROGRAMMER_COMMAND_ROBOT_CPU_UNLOCK:
-                        if (num2 > 0)
+                        if (operation_number > 0)
                         {
-                            Thread.Sleep(time);
+                            Thread.Sleep(retry_delay);
                         }
                         this.m_communication.Communication_data_receive_buffer_clear();
-                        uint num9 = CPU_MEMORY_ADDRESS_NOT_SET;
-                        byte num10 = 0;
-                        byte[] data = null;
+                        uint unlock_address = CPU_MEMORY_ADDRESS_NOT_SET;
+                        byte unlock_data_size = 0;
+                        byte[] unlock_data = null;
                         switch ((CPU_type)Properties.Settings.Default.cpu_type)
                         {
                             case CPU_type.CPU_TYPE_1:
                             case CPU_type.CPU_TYPE_2:
-                                num10 = 7;
-                                num9 = 1048543;
-                                data = new byte[num10];
+                                unlock_data_size = 7;
+                                unlock_address = 1048543;
+                                unlock_data = new byte[unlock_data_size];
                                 index = 0;
-                                while (index < num10)
+                                while (index < unlock_data_size)
                                 {
-                                    data[index] = 0xFF;
+                                    unlock_data[index] = 0xFF;
                                     index += 1;
                                 }
                                 break;
@@ -852,28 +844,28 @@ namespace SW_Version_Programmer
                         this.m_communication.Communication_data_send(this.m_communication_data_send_buffer, 0, 1);
                         // The address is sent as three bytes with the low byte first, then the
                         // count byte, then that many 0xFF bytes.
-                        this.m_communication_data_send_buffer[0] = (byte)(num9 & 0xFF);
-                        this.m_communication_data_send_buffer[1] = (byte)((num9 >> 8) & 0xFF);
-                        this.m_communication_data_send_buffer[2] = (byte)((num9 >> 16) & 0xFF);
+                        this.m_communication_data_send_buffer[0] = (byte)(unlock_address & 0xFF);
+                        this.m_communication_data_send_buffer[1] = (byte)((unlock_address >> 8) & 0xFF);
+                        this.m_communication_data_send_buffer[2] = (byte)((unlock_address >> 16) & 0xFF);
                         this.m_communication.Communication_data_send(this.m_communication_data_send_buffer, 0, 3);
-                        this.m_communication_data_send_buffer[0] = num10;
+                        this.m_communication_data_send_buffer[0] = unlock_data_size;
                         this.m_communication.Communication_data_send(this.m_communication_data_send_buffer, 0, 1);
                         index = 0;
-                        while (index < num10)
+                        while (index < unlock_data_size)
                         {
-                            this.m_communication_data_send_buffer[index] = data[index];
+                            this.m_communication_data_send_buffer[index] = unlock_data[index];
                             index += 1;
                         }
-                        this.m_communication.Communication_data_send(this.m_communication_data_send_buffer, 0, num10);
+                        this.m_communication.Communication_data_send(this.m_communication_data_send_buffer, 0, unlock_data_size);
                         if (this.Programmer_command_result(Programmer_command_type.PROGRAMMER_COMMAND_ROBOT_CPU_UNLOCK, 0L).Equals(Programmer_result_type.PROGRAMMER_RESULT_SUCCESS))
                         {
                             result = Programmer_result_type.PROGRAMMER_RESULT_SUCCESS;
                         }
                         break;
                     case Programmer_command_type.PROGRAMMER_COMMAND_ROBOT_BOOTLOADER_STATUS_GET:
-                        if (num2 > 0)
+                        if (operation_number > 0)
                         {
-                            Thread.Sleep(time);
+                            Thread.Sleep(retry_delay);
                         }
                         this.CPU_status_register_clear();
                         this.m_communication.Communication_data_receive_buffer_clear();
@@ -885,9 +877,9 @@ namespace SW_Version_Programmer
                         }
                         break;
                     case Programmer_command_type.PROGRAMMER_COMMAND_ROBOT_MEMORY_BLOCK_ERASE_ALL:
-                        if (num2 > 0)
+                        if (operation_number > 0)
                         {
-                            Thread.Sleep(time);
+                            Thread.Sleep(retry_delay);
                         }
                         this.m_communication.Communication_data_receive_buffer_clear();
                         this.m_communication_data_send_buffer[0] = 0xA7;
@@ -899,9 +891,9 @@ namespace SW_Version_Programmer
                         }
                         break;
                     case Programmer_command_type.PROGRAMMER_COMMAND_ROBOT_MEMORY_BLOCK_ERASE:
-                        if (num2 > 0)
+                        if (operation_number > 0)
                         {
-                            Thread.Sleep(time);
+                            Thread.Sleep(retry_delay);
                         }
                         this.m_communication.Communication_data_receive_buffer_clear();
                         this.m_communication_data_send_buffer[0] = 32;
@@ -923,10 +915,10 @@ namespace SW_Version_Programmer
                         }
                         break;
                     case Programmer_command_type.PROGRAMMER_COMMAND_ROBOT_MEMORY_PAGE_PROGRAM:
-                        uint num8 = (uint)value_1;
-                        if (num2 > 0)
+                        uint page_program_address = (uint)value_1;
+                        if (operation_number > 0)
                         {
-                            Thread.Sleep(time);
+                            Thread.Sleep(retry_delay);
                         }
                         this.m_communication.Communication_data_receive_buffer_clear();
                         this.m_communication_data_send_buffer[0] = 0x41;
@@ -934,8 +926,8 @@ namespace SW_Version_Programmer
                         // Only address bits 8 to 23 are sent; the low byte is dropped. This relies
                         // on page addresses being multiples of the 256-byte page size. Example:
                         // page 0xF0100 is sent as 0x01 then 0x0F, followed by the 256 data bytes.
-                        this.m_communication_data_send_buffer[0] = (byte)((num8 >> 8) & 0xFF);
-                        this.m_communication_data_send_buffer[1] = (byte)((num8 >> 0x10) & 0xFF);
+                        this.m_communication_data_send_buffer[0] = (byte)((page_program_address >> 8) & 0xFF);
+                        this.m_communication_data_send_buffer[1] = (byte)((page_program_address >> 16) & 0xFF);
                         this.m_communication.Communication_data_send(this.m_communication_data_send_buffer, 0, 2);
                         this.m_communication.Communication_data_send(this.m_cpu_memory_page_data_software_version, 0, this.m_cpu_memory_information.memory_page_size);
                         if (this.Programmer_command_result(Programmer_command_type.PROGRAMMER_COMMAND_ROBOT_MEMORY_PAGE_PROGRAM, 0L).Equals(Programmer_result_type.PROGRAMMER_RESULT_SUCCESS))
@@ -944,16 +936,16 @@ namespace SW_Version_Programmer
                         }
                         break;
                     case Programmer_command_type.PROGRAMMER_COMMAND_ROBOT_MEMORY_PAGE_READ:
-                        uint num7 = (uint)value_1;
-                        if (num2 > 0)
+                        uint page_read_address = (uint)value_1;
+                        if (operation_number > 0)
                         {
-                            Thread.Sleep(time);
+                            Thread.Sleep(retry_delay);
                         }
                         this.m_communication.Communication_data_receive_buffer_clear();
                         this.m_communication_data_send_buffer[0] = 0xFF;
                         this.m_communication.Communication_data_send(this.m_communication_data_send_buffer, 0, 1);
-                        this.m_communication_data_send_buffer[0] = (byte)((num7 >> 8) & 0xFF);
-                        this.m_communication_data_send_buffer[1] = (byte)((num7 >> 0x10) & 0xFF);
+                        this.m_communication_data_send_buffer[0] = (byte)((page_read_address >> 8) & 0xFF);
+                        this.m_communication_data_send_buffer[1] = (byte)((page_read_address >> 16) & 0xFF);
                         this.m_communication.Communication_data_send(this.m_communication_data_send_buffer, 0, 2);
                         if (this.Programmer_command_result(Programmer_command_type.PROGRAMMER_COMMAND_ROBOT_MEMORY_PAGE_READ, 0L).Equals(Programmer_result_type.PROGRAMMER_RESULT_SUCCESS))
                         {
@@ -961,13 +953,13 @@ namespace SW_Version_Programmer
                         }
                         break;
                 }
-                if (Properties.Settings.Default.programmer_debug_enable && (num2 > 0))
+                if (Properties.Settings.Default.programmer_debug_enable && (operation_number > 0))
                 {
                     Console.Beep();
                 }
-                num2 = (short)(num2 + 1);
+                operation_number += 1;
             }
-            while (!result.Equals(Programmer_result_type.PROGRAMMER_RESULT_SUCCESS) && (num2 < retry_number_max) && !this.m_programmer_process_stop);
+            while (!result.Equals(Programmer_result_type.PROGRAMMER_RESULT_SUCCESS) && (operation_number < retry_number_max) && !this.m_programmer_process_stop);
             // A command that never got a valid reply leaves the result at NOT_SET, which is
             // reported to callers as FAIL.
             if (result.Equals(Programmer_result_type.PROGRAMMER_RESULT_NOT_SET))
@@ -980,7 +972,7 @@ namespace SW_Version_Programmer
                 builder.Append("Programmer Command Execute:" + Environment.NewLine);
                 builder.Append("Command: " + this.Programmer_command_convert_value_to_string(command, value_1));
                 builder.Append("   Result: " + this.Programmer_result_convert_value_to_string(result));
-                builder.Append("   Operation Number: " + Convert.ToString(num2));
+                builder.Append("   Operation Number: " + Convert.ToString(operation_number));
                 builder.Append(Environment.NewLine);
                 this.m_debug_window.Debug_window_write_line(builder.ToString(), true);
             }
@@ -995,11 +987,11 @@ namespace SW_Version_Programmer
         private Programmer_result_type Programmer_command_result(Programmer_command_type command, long value_1 = 0)
         {
             Programmer_result_type result = Programmer_result_type.PROGRAMMER_RESULT_NOT_SET;
-            ushort num = 0;
-            ushort num3, num4;
-            ushort num5 = 0;
-            num3 = 10;
-            num4 = 3;
+            ushort operation_number = 0;
+            ushort reply_check_delay, reply_timeout_seconds;
+            ushort reply_byte_number = 0;
+            reply_check_delay = 10;
+            reply_timeout_seconds = 3;
             this.m_stop_watch_command_result.Reset();
             this.m_stop_watch_command_result.Start();
             do
@@ -1007,12 +999,12 @@ namespace SW_Version_Programmer
                 switch (command)
                 {
                     case Programmer_command_type.PROGRAMMER_COMMAND_ROBOT_COMMUNICATION_BAUD_RATE_AUTO_ADJUST:
-                        num5 = 1;
-                        Thread.Sleep(num3);
+                        reply_byte_number = 1;
+                        Thread.Sleep(reply_check_delay);
                         // The byte count must match exactly. A reply that is still arriving, or
                         // one with extra bytes, is not accepted on this check and is looked at
                         // again on the next check.
-                        if (this.m_communication.Communication_data_receive_buffer_byte_number() == num5)
+                        if (this.m_communication.Communication_data_receive_buffer_byte_number() == reply_byte_number)
                         {
                             if (this.m_communication.Communication_data_receive_buffer_byte(0) == 0xB0)
                             {
@@ -1021,9 +1013,9 @@ namespace SW_Version_Programmer
                         }
                         break;
                     case Programmer_command_type.PROGRAMMER_COMMAND_ROBOT_COMMUNICATION_BAUD_RATE_SET:
-                        num5 = 1;
-                        Thread.Sleep(num3);
-                        if (this.m_communication.Communication_data_receive_buffer_byte_number() == num5)
+                        reply_byte_number = 1;
+                        Thread.Sleep(reply_check_delay);
+                        if (this.m_communication.Communication_data_receive_buffer_byte_number() == reply_byte_number)
                         {
                             if (this.m_communication.Communication_data_receive_buffer_byte(0) == (byte)this.Baud_rate_convert_string_to_value(Properties.Settings.Default.com_port_baud_rate))
                             {
@@ -1032,31 +1024,31 @@ namespace SW_Version_Programmer
                         }
                         break;
                     case Programmer_command_type.PROGRAMMER_COMMAND_ROBOT_BOOTLOADER_VERSION_GET:
-                        num5 = 8;
-                        Thread.Sleep(num3);
-                        if (this.m_communication.Communication_data_receive_buffer_byte_number() == num5)
+                        reply_byte_number = 8;
+                        Thread.Sleep(reply_check_delay);
+                        if (this.m_communication.Communication_data_receive_buffer_byte_number() == reply_byte_number)
                         {
-                            string str = "";
+                            string bootloader_version = "";
                             byte index = 0;
                             while (index < 8)
                             {
-                                str = str + Convert.ToChar(this.m_communication.Communication_data_receive_buffer_byte(index)).ToString();
+                                bootloader_version = bootloader_version + Convert.ToChar(this.m_communication.Communication_data_receive_buffer_byte(index)).ToString();
                                 index += 1;
                             }
                             // The eight received bytes are taken one character per byte. They are
                             // accepted only if they contain "VER.", and the string is stored as
                             // the bootloader version.
-                            if (str.Contains("VER."))
+                            if (bootloader_version.Contains("VER."))
                             {
                                 result = Programmer_result_type.PROGRAMMER_RESULT_SUCCESS;
-                                this.m_robot_bootloader_version = str;
+                                this.m_robot_bootloader_version = bootloader_version;
                             }
                         }
                         break;
                     case Programmer_command_type.PROGRAMMER_COMMAND_ROBOT_BOOTLOADER_STATUS_GET:
-                        num5 = 2;
-                        Thread.Sleep(num3);
-                        if (this.m_communication.Communication_data_receive_buffer_byte_number() == num5)
+                        reply_byte_number = 2;
+                        Thread.Sleep(reply_check_delay);
+                        if (this.m_communication.Communication_data_receive_buffer_byte_number() == reply_byte_number)
                         {
                             // Status byte 0: bit 7 set means ready, bit 5 means an erase error,
                             // bit 4 a program error and bit 3 a block error after programming.
@@ -1092,9 +1084,9 @@ namespace SW_Version_Programmer
                         }
                         break;
                     case Programmer_command_type.PROGRAMMER_COMMAND_ROBOT_MEMORY_PAGE_READ:
-                        num5 = this.m_cpu_memory_information.memory_page_size;
-                        Thread.Sleep(num3);
-                        if (this.m_communication.Communication_data_receive_buffer_byte_number() == num5)
+                        reply_byte_number = this.m_cpu_memory_information.memory_page_size;
+                        Thread.Sleep(reply_check_delay);
+                        if (this.m_communication.Communication_data_receive_buffer_byte_number() == reply_byte_number)
                         {
                             Buffer.BlockCopy(this.m_communication.Communication_data_receive_buffer(), 0, this.m_cpu_memory_page_data_robot, 0, this.m_cpu_memory_information.memory_page_size);
                             result = Programmer_result_type.PROGRAMMER_RESULT_SUCCESS;
@@ -1107,55 +1099,55 @@ namespace SW_Version_Programmer
                     case Programmer_command_type.PROGRAMMER_COMMAND_ROBOT_MEMORY_BLOCK_ERASE:
                     case Programmer_command_type.PROGRAMMER_COMMAND_ROBOT_MEMORY_PAGE_PROGRAM:
                     case Programmer_command_type.PROGRAMMER_COMMAND_ROBOT_CPU_UNLOCK:
-                        num3 = 0;
-                        num5 = 0;
-                        if (num3 != 0)
+                        reply_check_delay = 0;
+                        reply_byte_number = 0;
+                        if (reply_check_delay != 0)
                         {
-                            Thread.Sleep(num3);
+                            Thread.Sleep(reply_check_delay);
                         }
                         result = Programmer_result_type.PROGRAMMER_RESULT_SUCCESS;
                         break;
                 }
-                if (Properties.Settings.Default.programmer_debug_enable && (num > 0))
+                if (Properties.Settings.Default.programmer_debug_enable && (operation_number > 0))
                 {
                     Console.Beep();
                 }
-                num = (ushort)(num + 1);
+                operation_number += 1;
             }
-            while (!result.Equals(Programmer_result_type.PROGRAMMER_RESULT_SUCCESS) && (this.m_stop_watch_command_result.Elapsed.Seconds <= num4) && !this.m_programmer_process_stop);
+            while (!result.Equals(Programmer_result_type.PROGRAMMER_RESULT_SUCCESS) && (this.m_stop_watch_command_result.Elapsed.Seconds <= reply_timeout_seconds) && !this.m_programmer_process_stop);
             if (result.Equals(Programmer_result_type.PROGRAMMER_RESULT_NOT_SET))
             {
                 result = Programmer_result_type.PROGRAMMER_RESULT_FAIL;
             }
             if (Properties.Settings.Default.programmer_debug_enable)
             {
-                bool flag = false;
+                bool result_data_command = false;
                 StringBuilder builder = new StringBuilder();
                 if ((command == Programmer_command_type.PROGRAMMER_COMMAND_ROBOT_BOOTLOADER_VERSION_GET) || (command == Programmer_command_type.PROGRAMMER_COMMAND_ROBOT_BOOTLOADER_STATUS_GET))
                 {
-                    flag = true;
+                    result_data_command = true;
                 }
                 builder.Append("Programmer Command Result:" + Environment.NewLine);
                 builder.Append("Command: " + this.Programmer_command_convert_value_to_string(command, value_1));
                 builder.Append("   Result: " + this.Programmer_result_convert_value_to_string(result));
-                builder.Append("   Operation Number: " + Convert.ToString(num));
+                builder.Append("   Operation Number: " + Convert.ToString(operation_number));
                 if (result.Equals(Programmer_result_type.PROGRAMMER_RESULT_SUCCESS))
                 {
-                    string str = Environment.NewLine + "Result Data:";
+                    string result_data_title = Environment.NewLine + "Result Data:";
                     if (command == Programmer_command_type.PROGRAMMER_COMMAND_ROBOT_BOOTLOADER_VERSION_GET)
                     {
-                        builder.Append(str);
+                        builder.Append(result_data_title);
                         builder.Append(Environment.NewLine + "Bootloader Version: " + this.m_robot_bootloader_version);
                     }
                     else if (command == Programmer_command_type.PROGRAMMER_COMMAND_ROBOT_BOOTLOADER_STATUS_GET)
                     {
-                        builder.Append(str);
+                        builder.Append(result_data_title);
                         builder.Append(Environment.NewLine + "Status Register Byte 1:     " + Convert.ToString(this.status_register_value[0]));
                         builder.Append(Environment.NewLine + "Status Register Byte 2:     " + Convert.ToString(this.status_register_value[1]));
                     }
                 }
                 builder.Append(Environment.NewLine);
-                if (flag)
+                if (result_data_command)
                 {
                     this.m_debug_window.Debug_window_write_line(builder.ToString(), true);
                 }
@@ -1402,20 +1394,20 @@ namespace SW_Version_Programmer
         /// </summary>
         public byte Programmer_state_progress()
         {
-            byte num = 0;
+            byte progress = 0;
             switch (this.m_programmer_state)
             {
                 case Programmer_state_type.PROGRAMMER_STATE_ROBOT_MEMORY_PROGRAM:
                     // The division assumes the total page count is nonzero. That count is computed
                     // in the START state, before this state can be reached.
-                    num = (byte)(this.m_cpu_memory_program_page_number * 100 / this.m_cpu_memory_information.memory_page_number);
+                    progress = (byte)(this.m_cpu_memory_program_page_number * 100 / this.m_cpu_memory_information.memory_page_number);
                     break;
             }
-            if (num > 100)
+            if (progress > 100)
             {
-                num = 100;
+                progress = 100;
             }
-            return num;
+            return progress;
         }
 
         public Communication m_communication;
