@@ -762,9 +762,9 @@ namespace SW_Version_Programmer
                         }
                         Thread.Sleep(100);
                         this.m_communication.Communication_data_receive_buffer_clear();
-                        // This byte has the same value as BAUD_RATE_9600, and
-                        // Programmer_command_result expects the robot to send it back unchanged.
-                        this.m_communication_data_send_buffer[0] = 176;
+                        // This byte is the code of the handshake rate, and Programmer_command_result
+                        // expects the robot to send it back unchanged.
+                        this.m_communication_data_send_buffer[0] = (byte)PROGRAMMER_COMMAND_BAUD_RATE_AUTO_ADJUST_BIT_RATE;
                         this.m_communication.Communication_data_send(this.m_communication_data_send_buffer, 0, 1);
                         if (this.Programmer_command_result(Programmer_command_type.PROGRAMMER_COMMAND_ROBOT_COMMUNICATION_BAUD_RATE_AUTO_ADJUST, 0).Equals(Programmer_result_type.PROGRAMMER_RESULT_SUCCESS))
                         {
@@ -1006,7 +1006,7 @@ namespace SW_Version_Programmer
                         // again on the next check.
                         if (this.m_communication.Communication_data_receive_buffer_byte_number() == reply_byte_number)
                         {
-                            if (this.m_communication.Communication_data_receive_buffer_byte(0) == 0xB0)
+                            if (this.m_communication.Communication_data_receive_buffer_byte(0) == (byte)PROGRAMMER_COMMAND_BAUD_RATE_AUTO_ADJUST_BIT_RATE)
                             {
                                 result = Programmer_result_type.PROGRAMMER_RESULT_SUCCESS;
                             }
@@ -1556,7 +1556,7 @@ namespace SW_Version_Programmer
         }
 
         /// <summary>
-        /// Start and end default to 0xFFFFFFFF until the block table fills them in.
+        /// Start and end default to CPU_MEMORY_ADDRESS_NOT_SET until the block table fills them in.
         /// </summary>
         private class CPU_memory_block_information_type
         {
@@ -1566,8 +1566,8 @@ namespace SW_Version_Programmer
             }
 
             // Fields
-            public uint memory_block_address_end = 0xFFFFFFFF;
-            public uint memory_block_address_start = 0xFFFFFFFF;
+            public uint memory_block_address_end = CPU_MEMORY_ADDRESS_NOT_SET;
+            public uint memory_block_address_start = CPU_MEMORY_ADDRESS_NOT_SET;
             public uint memory_block_page_number = 0;
             public uint memory_block_size = 0;
         }
