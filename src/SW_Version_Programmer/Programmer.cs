@@ -1560,12 +1560,6 @@ namespace SW_Version_Programmer
         /// </summary>
         private class CPU_memory_block_information_type
         {
-            // Methods
-            public CPU_memory_block_information_type()
-            {
-            }
-
-            // Fields
             public uint memory_block_address_end = CPU_MEMORY_ADDRESS_NOT_SET;
             public uint memory_block_address_start = CPU_MEMORY_ADDRESS_NOT_SET;
             public uint memory_block_page_number = 0;
@@ -1574,12 +1568,6 @@ namespace SW_Version_Programmer
 
         private class CPU_memory_information_type
         {
-            // Methods
-            public CPU_memory_information_type()
-            {
-            }
-
-            // Fields
             public byte memory_address_blank_value = 0;
             public uint memory_page_number = 0;
             public ushort memory_page_size = 0;
