@@ -1628,7 +1628,7 @@ namespace SW_Version_Programmer
             PROGRAMMER_STATE_SUCCESS = 14,
             PROGRAMMER_STATE_SW_VERSION_FILE_INIT = 2,
             PROGRAMMER_STATE_START = 3,
-            PROGRAMMER_STATE_FAIL_PLACEHOLDER_UNUSED = 0
+            PROGRAMMER_STATE_NOT_SET = 0
         }
     }
 }
