@@ -224,19 +224,10 @@ namespace SoftwareVersionFileConverter
             sb_code.Append("0x").Append(bytenumberdata.ToString("x8")).Append(", \r\n\t");
             sb_code.Append(sb_cdata.ToString()).Append("};\r\n");
             
-               
-                    try
-                    {
-                        // An empty output_file means no file is written. A write error, for example
-                        // while the file is open elsewhere, is thrown on to the caller.
-                        if (!output_file.Equals(string.Empty))
-                            File.WriteAllText(output_file, sb_code.ToString());
-                    }
-                    catch (Exception)
-                    {
-                        throw;
-                    }
-
+            // An empty output_file means no file is written. A write error, for example while the
+            // file is open elsewhere, is thrown on to the caller.
+            if (!output_file.Equals(string.Empty))
+                File.WriteAllText(output_file, sb_code.ToString());
 
             return sb_code.ToString(); 
 
