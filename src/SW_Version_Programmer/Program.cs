@@ -34,7 +34,7 @@ namespace SW_Version_Programmer
             {
                 MessageBox.Show("The application will be closed due to the following exception: \r\n"+e.Exception.Message, "Not handled Exception", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
-            catch (Exception ex)
+            catch (Exception)
             {
 
             }
