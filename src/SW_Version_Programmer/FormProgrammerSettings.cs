@@ -24,8 +24,10 @@ namespace SW_Version_Programmer
         private void FormProgrammerSettings_Load(System.Object sender, System.EventArgs e)
         {
             check_box_programmer_debug_enable.Checked = SW_Version_Programmer.Properties.Settings.Default.programmer_debug_enable;
-            // cpu_type must be -1, 0 or 1; any other value makes SelectedIndex throw.
-            combo_box_cpu_type.SelectedIndex = SW_Version_Programmer.Properties.Settings.Default.cpu_type;
+            // A stored cpu_type that is no entry of the list (console mode stores it unchecked)
+            // chooses no type, as -1 does.
+            short cpu_type = SW_Version_Programmer.Properties.Settings.Default.cpu_type;
+            combo_box_cpu_type.SelectedIndex = (cpu_type >= 0 && cpu_type < combo_box_cpu_type.Items.Count) ? cpu_type : -1;
         }
 
         private void button_settings_default_Click(System.Object sender, System.EventArgs e)

@@ -88,6 +88,12 @@ namespace SW_Version_Programmer.Tests
             Call(form_main, "Status_bar_update");
             Assert.Equal("Device Type: CPU Type 2", Field<ToolStripStatusLabel>(form_main, "tool_strip_status_robot_cpu").Text);
 
+            // A type that console mode stored unchecked opens the dialog with no type chosen.
+            Properties.Settings.Default.cpu_type = 7;
+            FormProgrammerSettings stored_invalid = new FormProgrammerSettings(programmer);
+            Call(stored_invalid, "FormProgrammerSettings_Load", stored_invalid, EventArgs.Empty);
+            Assert.Equal(-1, Field<ComboBox>(stored_invalid, "combo_box_cpu_type").SelectedIndex);
+
             programmer.Programmer_settings_set_default();
             Properties.Settings.Default.Reload();
             Assert.False(Properties.Settings.Default.programmer_debug_enable);
